@@ -1,0 +1,64 @@
+using GoogleMobileAds.Api;
+using UnityEngine;
+
+public class pause : MonoBehaviour
+
+{
+    [SerializeField] public static bool flag = false;
+
+    private GoogleMobileAds.Api.InterstitialAd interstitial;
+    public string InterstitialId;
+
+    private void Awake()
+    {
+        transform.localScale = new Vector3(0.5f, 0.5f, 0f);
+        Time.timeScale = 1.00f;
+    }
+    void Start()
+    {
+        RequestInterstitial();
+    }
+
+    public void showInterstitialAd()
+    {
+        if (interstitial.IsLoaded())
+        {
+            interstitial.Show();
+        }
+    }
+    
+    private void OnMouseDown()
+    {
+        if (flag == false)
+        {
+            transform.localScale = new Vector3(0.4f, 0.4f, 0f);
+            Time.timeScale = 0f;
+            ScrollingBackground.speed = 0f;
+            GameObject.Find("pause1").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("pause2");
+            pause.flag = true;
+			interstitial.Show();
+            AudioListener.volume = 0f;
+
+        }
+        else
+        {
+            transform.localScale = new Vector3(0.5f, 0.5f, 0f);
+            Time.timeScale = 1.00f;
+            GameObject.Find("pause1").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("pause1");
+            ScrollingBackground.speed = -0.1f;
+            AudioListener.volume = 1f;
+            pause.flag = false;
+        }
+    }
+    private void RequestInterstitial()
+    {
+        string adUnitId = InterstitialId;
+        // Initialize an InterstitialAd.
+        this.interstitial = new InterstitialAd(adUnitId);
+        // Create an empty ad request.
+        AdRequest request = new AdRequest.Builder().Build();
+        // Load the interstitial with the request.
+        this.interstitial.LoadAd(request);
+    }
+
+}

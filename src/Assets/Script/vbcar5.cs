@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class vbcar5 : MonoBehaviour
+{
+    [SerializeField]
+
+    private void Awake(){
+        transform.localScale = new Vector3(0f, 0f, 0f);
+        if (Player.CarSkin5Selected == true){
+            transform.localScale = new Vector3(0.6f, 0.6f, 0f);
+        }
+    }
+    private void Update()
+    {
+        if (Player.CarSkin5Selected == false){
+            transform.localScale = new Vector3(0f, 0f, 0f);
+        }
+        if (Player.CarSkin5Selected == true){
+            transform.localScale = new Vector3(0.6f, 0.6f, 0f);
+        }
+    }
+}

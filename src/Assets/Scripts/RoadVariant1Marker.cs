@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class RoadVariant1Marker : MonoBehaviour
+{
+     [SerializeField]
+	
+	void Awake() {
+		transform.localScale = new Vector3(0f, 0f, 0f);
+        if (ScrollingBackground.RoadVariant1Active == true){
+            transform.localScale = new Vector3(1.8f, 1.8f, 0f);
+        }
+	}
+   // Update is called once per frame
+   
+    void Update()
+    {
+        if (ScrollingBackground.RoadVariant1Active == false){
+            transform.localScale = new Vector3(0f, 0f, 0f);
+        }
+        if (ScrollingBackground.RoadVariant1Active == true){
+            transform.localScale = new Vector3(1.8f, 1.8f, 0f);
+        }
+    }
+}

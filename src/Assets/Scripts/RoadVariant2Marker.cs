@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class RoadVariant2Marker : MonoBehaviour
+{
+     [SerializeField]
+	
+	void Awake() {
+		transform.localScale = new Vector3(0f, 0f, 0f);
+        if (ScrollingBackground.RoadVariant2Active == true){
+            transform.localScale = new Vector3(1.8f, 1.8f, 0f);
+        }
+	}
+   // Update is called once per frame
+   
+    void Update()
+    {
+        if (ScrollingBackground.RoadVariant2Active == false){
+            transform.localScale = new Vector3(0f, 0f, 0f);
+        }
+        if (ScrollingBackground.RoadVariant2Active == true){
+            transform.localScale = new Vector3(1.8f, 1.8f, 0f);
+        }
+    }
+}

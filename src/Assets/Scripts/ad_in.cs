@@ -1,0 +1,49 @@
+using UnityEngine;
+
+using GoogleMobileAds.Api;
+
+
+
+public class adins : MonoBehaviour
+{
+    [SerializeField]
+    public static bool adlose = false;
+    private InterstitialAd interstitial;
+
+    public string InterstitialId;
+
+    // Use this for initialization
+    void Start()
+    {
+        RequestInterstitial();
+        
+    }
+
+    
+
+   
+
+
+public void showInterstitialAd()
+{
+    if (interstitial.IsLoaded()) {
+                interstitial.Show();
+            }
+
+}
+
+    void OnDestroy() {
+    interstitial.Show ();
+}
+         private void RequestInterstitial()
+    {
+        string interstitialId = InterstitialId;
+            interstitial = new InterstitialAd(interstitialId);
+           
+
+        AdRequest requestI = new AdRequest.Builder().Build();
+
+        interstitial.LoadAd(requestI);
+    }
+
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class camera : MonoBehaviour
+{
+    // Update is called once per frame
+    void Update()
+    {
+          if (LevelSelectorRight.karta >=1f){
+        LevelSelectorRight.karta = LevelSelectorRight.karta;}
+        else{
+        LevelSelectorRight.karta = 1f;
+        }
+
+         if (CarSelectorRight.karta >=1f){
+        LevelSelectorRight.karta = LevelSelectorRight.karta;}
+        else{
+        CarSelectorRight.karta = 1f;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class falldown1 : MonoBehaviour
+{
+    [SerializeField]
+    private float fallspeed=3f;
+    float clone;
+    void Awake()
+    {
+        clone = Random.Range(1f, 5f);
+         if(clone>=1){
+        GameObject.Find("BombLitSprite 1(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car1-2",typeof(Sprite));
+        }
+         if(clone>=2){
+        GameObject.Find("BombLitSprite 1(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car6-2",typeof(Sprite));
+        }
+         if(clone>=3){
+        GameObject.Find("BombLitSprite 1(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-2",typeof(Sprite));
+        }
+         if(clone>=4){
+        GameObject.Find("BombLitSprite 1(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car6-2",typeof(Sprite));
+        }
+    
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (transform.position.y<-6){
+            Destroy(gameObject);
+        }
+        if (GameOverController.lose == true){
+            Destroy(gameObject);
+        }
+         transform.position -= new Vector3( 0f, fallspeed * Time.deltaTime, 0f);
+    }
+}

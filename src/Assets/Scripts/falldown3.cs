@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class falldown3 : MonoBehaviour
+{
+    [SerializeField]
+    private float speed;
+    float clone;
+    
+    void Awake()
+    {
+        clone = Random.Range(1f, 5f);
+         if(clone>=1){
+        GameObject.Find("BombLitSprite3(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-1",typeof(Sprite));
+        }
+         if(clone>=2){
+        GameObject.Find("BombLitSprite3(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5-1",typeof(Sprite));
+        }
+         if(clone>=3){
+        GameObject.Find("BombLitSprite3(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-1",typeof(Sprite));
+        }
+         if(clone>=4){
+        GameObject.Find("BombLitSprite3(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-1",typeof(Sprite));
+        }
+    
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+      speed = Random.Range(1f, 3f);
+        if (transform.position.y<-6){
+            Destroy(gameObject);
+        }
+        if (GameOverController.lose == true){
+            Destroy(gameObject);
+        }
+         transform.position -= new Vector3( 0f, speed * Time.deltaTime, 0f);
+       
+    }
+}
