@@ -44,12 +44,17 @@ public class JobTests
         Engine.Frame();
     }
 
-    // The game on that road and car, chosen in the menu; the spawners held back where quiet.
-    static GameObject Play(int road = 1, int car = 1, int points = 1500, bool quiet = true)
+    static void Choose(int road, int car, int points)
     {
         Menu(points);
         for (int i = 1; i < road; i++) Tap("LevelSelectorRight");
         for (int i = 1; i < car; i++) Tap("CarSelectorRight");
+    }
+
+    // The game on that road and car, chosen in the menu; the spawners held back where quiet.
+    static GameObject Play(int road = 1, int car = 1, int points = 1500, bool quiet = true)
+    {
+        Choose(road, car, points);
         Engine.Press("Start 1");
         Engine.Frame();
         Engine.Release();
@@ -113,9 +118,7 @@ public class JobTests
     [InlineData(1, 5, 1500, true)]
     public void RoadsAndCarsOpenAtTheirPoints(int road, int car, int points, bool open)
     {
-        Menu(points);
-        for (int i = 1; i < road; i++) Tap("LevelSelectorRight");
-        for (int i = 1; i < car; i++) Tap("CarSelectorRight");
+        Choose(road, car, points);
         Assert.Equal(open ? "Play00" : "Play11", Sprite("Start 1"));
     }
 

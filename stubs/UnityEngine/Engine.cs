@@ -165,7 +165,7 @@ namespace UnityEngine
                 && Math.Abs(p.y - q.y) * 2 < Math.Abs(a.size.y * s.y) + Math.Abs(b.size.y * t.y);
         }
 
-        static List<T> Live<T>() where T : Component =>
+        internal static List<T> Live<T>() where T : Component =>
             Objects.Where(g => g.Live).SelectMany(g => g.components.OfType<T>()).ToList();
 
         static void SendAll(GameObject g, string message, object arg = null)

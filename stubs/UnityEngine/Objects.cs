@@ -148,7 +148,7 @@ namespace UnityEngine
         public float orthographicSize = 5;
         public int pixelWidth = 1080, pixelHeight = 1920;
 
-        public static Camera main => Engine.Objects.Where(g => g.Live).Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null);
+        public static Camera main => Engine.Live<Camera>().FirstOrDefault();
 
         public Vector3 ScreenToWorldPoint(Vector3 p) => new Vector3(
             transform.position.x + (2 * p.x / pixelWidth - 1) * orthographicSize * pixelWidth / pixelHeight,
