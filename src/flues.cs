@@ -5,11 +5,12 @@ public class flues : MonoBehaviour
     public Transform explosions;
      [SerializeField]
     public static bool losef=false;
+    bool hit;
 
      void OnTriggerEnter2D(Collider2D cal){
          if (cal)
         {
-        
+        hit = true;
         losef = true;
         }
      }
@@ -20,7 +21,7 @@ public class flues : MonoBehaviour
 
      void Update()
     {
-        if (losef == true)
+        if (hit == true)
         {
             losef = false;
             Destroy(gameObject);

@@ -216,7 +216,14 @@ public class JobTests
     [Fact]
     public void TrafficFallsWithRandomCarsAndStopsAtGameOver()
     {
-        Play(quiet: false);
+        var spawners = Play(quiet: false);
+        foreach (var prefab in new[] { spawners.GetComponent<spownbombs1>().bomb1, spawners.GetComponent<spownbombs2>().bomb2,
+            spawners.GetComponent<spownbombs3>().bomb2, spawners.GetComponent<spownbombs4>().bomb2 })
+        {
+            prefab.GetComponent<SpriteRenderer>().sprite = null;
+            Put(prefab, 2.5f, 0);
+            Assert.NotNull(Put(prefab, 2.5f, 0).GetComponent<SpriteRenderer>().sprite);
+        }
         var car = Find("BombLitSprite 4(Clone)");
         Assert.Contains(Sprite("BombLitSprite 4(Clone)"), new[] { "car2-1", "car3-1", "car6-1", "car1-1" });
         var y = car.position.y;
@@ -275,9 +282,11 @@ public class JobTests
         var gauge = Put(spawners.GetComponent<spownbombs5>().bomb2, 0, 0).transform;
         Wait(1);
         Assert.InRange(gauge.localScale.y, 1.05f, 1.09f);
-        Put(spawners.GetComponent<spownflue>().flue, 0, -2.6f);
+        var far = Put(spawners.GetComponent<spownflue>().flue, -2.5f, 4);
+        var can = Put(spawners.GetComponent<spownflue>().flue, 0, -2.6f);
         Wait(2 / 60f);
         Assert.Equal(1.1f, gauge.localScale.y, 3);
+        Assert.True(far && !can);
         gauge.localScale = new Vector3(2.2f, 0.001f, 1);
         Put(spawners.GetComponent<spownbombs>().bomb, -2.5f, 4);
         Wait(0.1f);

@@ -9,16 +9,16 @@ public class falldown2 : MonoBehaviour
     {
         clone = Random.Range(1f, 5f);
          if(clone>=1){
-        GameObject.Find("BombLitSprite 2(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5-2",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5-2",typeof(Sprite));
         }
          if(clone>=2){
-        GameObject.Find("BombLitSprite 2(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5-2",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5-2",typeof(Sprite));
         }
          if(clone>=3){
-        GameObject.Find("BombLitSprite 2(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-2",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-2",typeof(Sprite));
         }
          if(clone>=4){
-        GameObject.Find("BombLitSprite 2(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-2",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-2",typeof(Sprite));
         }
     
     }

@@ -10,16 +10,16 @@ public class falldown3 : MonoBehaviour
     {
         clone = Random.Range(1f, 5f);
          if(clone>=1){
-        GameObject.Find("BombLitSprite3(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-1",typeof(Sprite));
         }
          if(clone>=2){
-        GameObject.Find("BombLitSprite3(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5-1",typeof(Sprite));
         }
          if(clone>=3){
-        GameObject.Find("BombLitSprite3(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-1",typeof(Sprite));
         }
          if(clone>=4){
-        GameObject.Find("BombLitSprite3(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-1",typeof(Sprite));
         }
     
     }

@@ -9,16 +9,16 @@ public class falldown4 : MonoBehaviour
     {
         clone = Random.Range(1f, 5f);
          if(clone>=1){
-        GameObject.Find("BombLitSprite 4(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-1",typeof(Sprite));
         }
          if(clone>=2){
-        GameObject.Find("BombLitSprite 4(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car3-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car3-1",typeof(Sprite));
         }
          if(clone>=3){
-        GameObject.Find("BombLitSprite 4(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car6-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car6-1",typeof(Sprite));
         }
          if(clone>=4){
-        GameObject.Find("BombLitSprite 4(Clone)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car1-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car1-1",typeof(Sprite));
         }
     
     }
