@@ -217,6 +217,7 @@ public class JobTests
     public void TrafficFallsWithRandomCarsAndStopsAtGameOver()
     {
         var spawners = Play(quiet: false);
+        // A new car takes its own sprite while an older one of its kind is still falling.
         foreach (var prefab in new[] { spawners.GetComponent<spownbombs1>().bomb1, spawners.GetComponent<spownbombs2>().bomb2,
             spawners.GetComponent<spownbombs3>().bomb2, spawners.GetComponent<spownbombs4>().bomb2 })
         {
