@@ -23,15 +23,15 @@ public class Player : MonoBehaviour
     void Awake()
     {
         if (Player.CarSkinDefaultSelected == true){
-      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car",typeof(Sprite));}
+      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car");}
       if (Player.CarSkin1Selected == true){
-      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car1",typeof(Sprite));}
+      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car1");}
       if (Player.CarSkin3Selected == true){
-      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car3",typeof(Sprite));}
+      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car3");}
       if (Player.CarSkin4Selected == true){
-      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4",typeof(Sprite));}
+      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car4");}
       if (Player.CarSkin5Selected == true){
-      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5",typeof(Sprite));}
+      GameObject.Find("Player").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car5");}
         
         
 

@@ -47,10 +47,8 @@ namespace UnityEngine
     // Sprites are the files <name>.png in Assets/Resources beside the built program.
     public static class Resources
     {
-        public static Object Load(string path, Type systemTypeInstance) =>
-            File.Exists(Path.Combine(AppContext.BaseDirectory, "Assets", "Resources", path + ".png")) ? new Sprite { name = path } : null;
-
-        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
+        public static T Load<T>(string path) where T : Object =>
+            File.Exists(Path.Combine(AppContext.BaseDirectory, "Assets", "Resources", path + ".png")) ? new Sprite { name = path } as T : null;
     }
 
     public enum RuntimePlatform { OSXPlayer, WindowsPlayer, LinuxPlayer, Android }

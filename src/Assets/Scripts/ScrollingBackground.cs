@@ -22,20 +22,20 @@ public class ScrollingBackground : MonoBehaviour
     void Awake()
     {
        if (ScrollingBackground.RoadVariant1Active == true){
-        GameObject.Find("bg").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("doroga",typeof(Sprite));
-        GameObject.Find("bg (1)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("doroga",typeof(Sprite));
+        GameObject.Find("bg").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("doroga");
+        GameObject.Find("bg (1)").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("doroga");
         }
        if (ScrollingBackground.RoadVariant2Active == true){
-        GameObject.Find("bg").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("doroga2",typeof(Sprite));
-        GameObject.Find("bg (1)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("doroga2",typeof(Sprite));
+        GameObject.Find("bg").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("doroga2");
+        GameObject.Find("bg (1)").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("doroga2");
         }
         if (ScrollingBackground.RoadVariant3Active == true){
-        GameObject.Find("bg").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("doroga3",typeof(Sprite));
-        GameObject.Find("bg (1)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("doroga3",typeof(Sprite));
+        GameObject.Find("bg").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("doroga3");
+        GameObject.Find("bg (1)").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("doroga3");
         }
         if (ScrollingBackground.RoadVariant4Active == true){
-        GameObject.Find("bg").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("doroga4",typeof(Sprite));
-        GameObject.Find("bg (1)").GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("doroga4",typeof(Sprite));
+        GameObject.Find("bg").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("doroga4");
+        GameObject.Find("bg (1)").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("doroga4");
         }
   
 

@@ -9,16 +9,16 @@ public class falldown1 : MonoBehaviour
     {
         clone = Random.Range(1f, 5f);
          if(clone>=1){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car1-2",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car1-2");
         }
          if(clone>=2){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car6-2",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car6-2");
         }
          if(clone>=3){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-2",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car2-2");
         }
          if(clone>=4){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car6-2",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car6-2");
         }
     
     }

@@ -10,16 +10,16 @@ public class falldown3 : MonoBehaviour
     {
         clone = Random.Range(1f, 5f);
          if(clone>=1){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car2-1");
         }
          if(clone>=2){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car5-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car5-1");
         }
          if(clone>=3){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car4-1");
         }
          if(clone>=4){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car4-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car4-1");
         }
     
     }

@@ -9,16 +9,16 @@ public class falldown4 : MonoBehaviour
     {
         clone = Random.Range(1f, 5f);
          if(clone>=1){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car2-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car2-1");
         }
          if(clone>=2){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car3-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car3-1");
         }
          if(clone>=3){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car6-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car6-1");
         }
          if(clone>=4){
-        gameObject.GetComponent<SpriteRenderer>().sprite = (Sprite)Resources.Load ("car1-1",typeof(Sprite));
+        gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car1-1");
         }
     
     }
