@@ -52,9 +52,8 @@ public class pause : MonoBehaviour
     }
     private void RequestInterstitial()
     {
-        string adUnitId = InterstitialId;
         // Initialize an InterstitialAd.
-        this.interstitial = new InterstitialAd(adUnitId);
+        this.interstitial = new InterstitialAd(InterstitialId);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
         // Load the interstitial with the request.

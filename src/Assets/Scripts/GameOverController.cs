@@ -28,9 +28,9 @@ public class GameOverController : MonoBehaviour
          if (falldown5.losen == true && GameOverController.lose == false){
         GameOverController.lose = true;
         restart.SetActive (true);
-        GameObject newGO= Instantiate(this.restart, new Vector2(Random.Range(0f, 0), 2), Quaternion.identity);
+        Instantiate(this.restart, new Vector2(Random.Range(0f, 0), 2), Quaternion.identity);
         start.SetActive (true);
-        GameObject newGOs= Instantiate(this.start, new Vector2(Random.Range(0f, 0), 0), Quaternion.identity);
+        Instantiate(this.start, new Vector2(Random.Range(0f, 0), 0), Quaternion.identity);
 
          }
         
@@ -51,9 +51,9 @@ public class GameOverController : MonoBehaviour
          if (Score1.live <= 0){
         GameOverController.lose = true;
         restart.SetActive (true);
-        GameObject newGO= Instantiate(this.restart, new Vector2(Random.Range(0f, 0), 2), Quaternion.identity);
+        Instantiate(this.restart, new Vector2(Random.Range(0f, 0), 2), Quaternion.identity);
         start.SetActive (true);
-        GameObject newGOs= Instantiate(this.start, new Vector2(Random.Range(0f, 0), 0), Quaternion.identity);
+        Instantiate(this.start, new Vector2(Random.Range(0f, 0), 0), Quaternion.identity);
 
          }
         

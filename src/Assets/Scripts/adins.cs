@@ -37,8 +37,7 @@ public void showInterstitialAd()
 }
          private void RequestInterstitial()
     {
-        string interstitialId = InterstitialId;
-            interstitial = new InterstitialAd(interstitialId);
+            interstitial = new InterstitialAd(InterstitialId);
            
 
         AdRequest requestI = new AdRequest.Builder().Build();
