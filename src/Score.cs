@@ -14,7 +14,6 @@ public class Score : MonoBehaviour
         scoreAmount = 0;
         scoreText = GetComponent<Text>();
        
-        scoreAmount = scoreAmount;
         
         
     }

@@ -17,7 +17,6 @@ public class CarSelectorLeft : MonoBehaviour
         IsBlocked = false;
         }    
         else{
-            CarSelectorRight.karta =CarSelectorRight.karta;
             IsBlocked = true;
         }
     }

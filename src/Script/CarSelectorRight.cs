@@ -18,9 +18,6 @@ public class CarSelectorRight : MonoBehaviour
         karta++;
         CarSelectorRight.IsPressed = true;
         }    
-        else{
-            karta =karta;
-        }
     }
     private void OnMouseUp()
     {

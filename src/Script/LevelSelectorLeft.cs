@@ -13,9 +13,6 @@ public class LevelSelectorLeft : MonoBehaviour
         LevelSelectorRight.karta--;
         LevelSelectorLeft.IsPressed = true;
         }    
-        else{
-            LevelSelectorRight.karta =LevelSelectorRight.karta;
-        }
     }
     private void OnMouseUp()
     {

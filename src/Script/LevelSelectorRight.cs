@@ -18,9 +18,6 @@ public class LevelSelectorRight : MonoBehaviour
         karta++;
         LevelSelectorRight.IsPressed = true;
         }    
-        else{
-            karta =karta;
-        }
     }
     private void OnMouseUp()
     {

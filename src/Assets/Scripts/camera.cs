@@ -5,15 +5,11 @@ public class camera : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-          if (LevelSelectorRight.karta >=1f){
-        LevelSelectorRight.karta = LevelSelectorRight.karta;}
-        else{
+          if (LevelSelectorRight.karta <1f){
         LevelSelectorRight.karta = 1f;
         }
 
-         if (CarSelectorRight.karta >=1f){
-        LevelSelectorRight.karta = LevelSelectorRight.karta;}
-        else{
+         if (CarSelectorRight.karta <1f){
         CarSelectorRight.karta = 1f;
         }
     }
