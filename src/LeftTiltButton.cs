@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class LeftTiltButton : MonoBehaviour
 {
-   [SerializeField]
     public static bool LeftPressed=false;
 	
 	void Awake() {

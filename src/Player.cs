@@ -13,7 +13,6 @@ public class Player : MonoBehaviour
     public float thrustt;
     public static bool CarSkin04Flag;
     public Transform explosions;
-    [SerializeField]
     public static bool CarSkinDefaultSelected;
     public static bool CarSkin03Flag;
     public static bool CarSkin5Selected;

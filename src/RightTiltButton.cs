@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class RightTiltButton : MonoBehaviour
 {
-   [SerializeField]
     public static bool RightPressed=false;
 	
 	void Awake() {

@@ -3,7 +3,6 @@ using UnityEngine;
 public class flues : MonoBehaviour
 {
     public Transform explosions;
-     [SerializeField]
     public static bool losef=false;
     bool hit;
 

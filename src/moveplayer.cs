@@ -7,7 +7,6 @@ public class moveplayer : MonoBehaviour
  
    
    
-   [SerializeField]
    public static float speed = 0;
    public Transform player;
    public static bool DragEnabled;

@@ -39,7 +39,7 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) => this.seconds = seconds;
     }
 
-    [AttributeUsage(AttributeTargets.All)]
+    [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
 
     public class GUIStyle { }

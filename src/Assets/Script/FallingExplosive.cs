@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class FallingExplosive: MonoBehaviour
 {
-    [SerializeField] public static bool flag=false;
+    public static bool flag=false;
     public Transform FallTarget;
     public Transform explosions;
 void start () {

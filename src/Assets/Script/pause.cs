@@ -4,7 +4,7 @@ using UnityEngine;
 public class pause : MonoBehaviour
 
 {
-    [SerializeField] public static bool flag = false;
+    public static bool flag = false;
 
     private GoogleMobileAds.Api.InterstitialAd interstitial;
     public string InterstitialId;

@@ -11,7 +11,6 @@ public class restart : MonoBehaviour
 
 
 
-    [SerializeField]
 
     private void Awake()
     {

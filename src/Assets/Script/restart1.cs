@@ -7,7 +7,6 @@ public class restart1 : MonoBehaviour
     
 
 
-    [SerializeField]
 
     private void Awake()
     {

@@ -4,7 +4,6 @@ using UnityEngine.SceneManagement;
 public class restart2 : MonoBehaviour
 {
     
-    [SerializeField]
   
     private void Awake()
     {

@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 public class start : MonoBehaviour
 {
-    [SerializeField] public static float datat;
+    public static float datat;
 
    private void Awake(){
         transform.localScale = new Vector3(1.76f,1.82f,-1f);

@@ -3,7 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class vbcar05 : MonoBehaviour
 {
-    [SerializeField]
 
     private void Awake(){
         transform.localScale = new Vector3(0f, 0f, 0f);

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class Quit : MonoBehaviour {
 	
-	[SerializeField]
 	private void Awake() {
 		transform.localScale = new Vector3(1.5f, 1.5f, 0);
 	}

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class RoadVariant03Marker : MonoBehaviour
 {
-     [SerializeField]
 	
 	void Awake() {
 		transform.localScale = new Vector3(0f, 0f, 0f);

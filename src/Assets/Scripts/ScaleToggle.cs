@@ -4,7 +4,6 @@ using UnityEngine.UI;
 public class ScaleToggle : MonoBehaviour
     {
 
-        [SerializeField]
 
          void Awake()
             {

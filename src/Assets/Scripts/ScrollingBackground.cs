@@ -8,7 +8,6 @@ public class ScrollingBackground : MonoBehaviour
    public static float score;
    public static float data;
    public static float fuelpos;
-    [SerializeField]
     public static bool RoadVariant1Active;
     public static bool RoadVariant2Active;
     public static bool RoadVariant3Active;

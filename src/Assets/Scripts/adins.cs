@@ -6,7 +6,6 @@ using GoogleMobileAds.Api;
 
 public class adins : MonoBehaviour
 {
-    [SerializeField]
     public static bool adlose = false;
     private InterstitialAd interstitial;
 

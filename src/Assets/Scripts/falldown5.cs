@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class falldown5 : MonoBehaviour
 {
-    [SerializeField]
     public static float speed = 0;
     public static bool losen;
     public static bool fosen;
