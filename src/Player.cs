@@ -6,7 +6,7 @@ public class Player : MonoBehaviour
     public float thrust;
     public Rigidbody2D rb;
     public static bool CarSkin1Selected;
-    public static bool CarSkin01Flag;
+    public static bool CarSkinDefaultFlag;
     public static bool start;
     public static bool CarSkin3Selected;
     public static bool CarSkin4Selected;

@@ -3,14 +3,14 @@ using UnityEngine;
 public class flues : MonoBehaviour
 {
     public Transform explosions;
-    public static bool losef=false;
+    public static bool refuel=false;
     bool hit;
 
      void OnTriggerEnter2D(Collider2D cal){
          if (cal)
         {
         hit = true;
-        losef = true;
+        refuel = true;
         }
      }
     
@@ -22,7 +22,7 @@ public class flues : MonoBehaviour
     {
         if (hit == true)
         {
-            losef = false;
+            refuel = false;
             Destroy(gameObject);
 
             

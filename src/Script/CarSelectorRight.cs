@@ -32,7 +32,7 @@ public class CarSelectorRight : MonoBehaviour
           Player.CarSkin4Selected = false;
         Player.CarSkinDefaultSelected = false;
    Player.start = true;
-          Player.CarSkin01Flag = false;
+          Player.CarSkinDefaultFlag = false;
           CarSelectorRight.IsLowered = false;
           Player.CarSkin04Flag = false;
             Player.CarSkin03Flag = false;
@@ -47,7 +47,7 @@ public class CarSelectorRight : MonoBehaviour
           Player.CarSkin4Selected = false;
         Player.CarSkinDefaultSelected = false;
         Player.start = true;
-          Player.CarSkin01Flag = false;
+          Player.CarSkinDefaultFlag = false;
           CarSelectorRight.IsLowered = false;
           Player.CarSkin04Flag = false;
             Player.CarSkin03Flag = false;
@@ -60,7 +60,7 @@ public class CarSelectorRight : MonoBehaviour
           Player.CarSkin4Selected = false;
         Player.CarSkinDefaultSelected = false;
         Player.start = false;
-          Player.CarSkin01Flag = false;
+          Player.CarSkinDefaultFlag = false;
           CarSelectorRight.IsLowered = false;
           Player.CarSkin04Flag = false;
             Player.CarSkin03Flag = false;
@@ -76,7 +76,7 @@ public class CarSelectorRight : MonoBehaviour
           Player.CarSkin4Selected = false;
         Player.CarSkinDefaultSelected = false;
        Player.start = true;
-          Player.CarSkin01Flag = false;
+          Player.CarSkinDefaultFlag = false;
           CarSelectorRight.IsLowered = false;
           Player.CarSkin04Flag = false;
             Player.CarSkin05Flag = false;
@@ -89,7 +89,7 @@ public class CarSelectorRight : MonoBehaviour
           Player.CarSkin4Selected = false;
         Player.CarSkinDefaultSelected = false;
         Player.start = false;
-          Player.CarSkin01Flag = false;
+          Player.CarSkinDefaultFlag = false;
           CarSelectorRight.IsLowered = false;
           Player.CarSkin04Flag = false;
             Player.CarSkin05Flag = false;
@@ -107,7 +107,7 @@ public class CarSelectorRight : MonoBehaviour
             Player.CarSkin1Selected = false;
           Player.CarSkinDefaultSelected = false;
        Player.start = true;
-          Player.CarSkin01Flag = false;
+          Player.CarSkinDefaultFlag = false;
           CarSelectorRight.IsLowered = false;
         }
         else{
@@ -119,7 +119,7 @@ public class CarSelectorRight : MonoBehaviour
             Player.CarSkin1Selected = false;
           Player.CarSkin4Selected = false;
        Player.start = false;
-          Player.CarSkin01Flag = false;
+          Player.CarSkinDefaultFlag = false;
            Player.CarSkin04Flag = true;
           CarSelectorRight.IsLowered = false;
         }
@@ -135,7 +135,7 @@ public class CarSelectorRight : MonoBehaviour
             Player.CarSkin1Selected = false;
           Player.CarSkin4Selected = false;
        Player.start = true;
-          Player.CarSkin01Flag = false;
+          Player.CarSkinDefaultFlag = false;
         CarSelectorRight.IsLowered = true;
          Player.CarSkin04Flag = false;
         }
@@ -148,7 +148,7 @@ public class CarSelectorRight : MonoBehaviour
             Player.CarSkin1Selected = false;
           Player.CarSkin4Selected = false;
        Player.start = false;
-          Player.CarSkin01Flag = true;
+          Player.CarSkinDefaultFlag = true;
          CarSelectorRight.IsLowered = true;
            Player.CarSkin04Flag = false;
         }

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class FallingExplosive: MonoBehaviour
 {
-    public static bool flag=false;
+    public static bool boosted=false;
     public Transform FallTarget;
     public Transform explosions;
 void start () {
@@ -16,9 +16,9 @@ void start () {
             GameObject Explosion = Instantiate(explosions, transform.position, transform.rotation).gameObject;
             Destroy(Explosion, 2);
              Handheld.Vibrate();
-            flag = true;
+            boosted = true;
         }
-        if (flag){
+        if (boosted){
 			Time.timeScale = 1.25f;
                   ScrollingBackground.speed = -0.2f;
                    falldown5.speed = 0.005f;
@@ -29,7 +29,7 @@ void start () {
     void Update()
     {	
     	if(transform.position.y < -3.8){
-            flag = false;
+            boosted = false;
         }
 		if(transform.position.y < -8){
 			Destroy(gameObject);

@@ -4,7 +4,7 @@ using UnityEngine;
 public class pause : MonoBehaviour
 
 {
-    public static bool flag = false;
+    public static bool paused = false;
 
     private GoogleMobileAds.Api.InterstitialAd interstitial;
     public string InterstitialId;
@@ -29,13 +29,13 @@ public class pause : MonoBehaviour
     
     private void OnMouseDown()
     {
-        if (flag == false)
+        if (paused == false)
         {
             transform.localScale = new Vector3(0.4f, 0.4f, 0f);
             Time.timeScale = 0f;
             ScrollingBackground.speed = 0f;
             GameObject.Find("pause1").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("pause2");
-            pause.flag = true;
+            pause.paused = true;
 			interstitial.Show();
             AudioListener.volume = 0f;
 
@@ -47,7 +47,7 @@ public class pause : MonoBehaviour
             GameObject.Find("pause1").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("pause1");
             ScrollingBackground.speed = -0.1f;
             AudioListener.volume = 1f;
-            pause.flag = false;
+            pause.paused = false;
         }
     }
     private void RequestInterstitial()

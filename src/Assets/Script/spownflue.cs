@@ -16,7 +16,7 @@ public class spownflue : MonoBehaviour
             Instantiate(flue, new Vector2(UnityEngine.Random.Range(-1.7f, 1.7f), 5.9f), Quaternion.identity);
             yield return new WaitForSeconds(UnityEngine.Random.Range(15f, 20));
         }
-        while (flues.losef)
+        while (flues.refuel)
         {
             Instantiate(flue, new Vector2(UnityEngine.Random.Range(-1.7f, 1.7f), 5.9f), Quaternion.identity);
             yield return new WaitForSeconds(UnityEngine.Random.Range(1f, 1f));

@@ -25,7 +25,7 @@ public class GameOverController : MonoBehaviour
          GameOverController.GotHit = false;
         }
         
-         if (falldown5.losen == true && GameOverController.lose == false){
+         if (falldown5.empty == true && GameOverController.lose == false){
         GameOverController.lose = true;
         restart.SetActive (true);
         Instantiate(this.restart, new Vector2(Random.Range(0f, 0), 2), Quaternion.identity);

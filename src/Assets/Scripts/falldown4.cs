@@ -4,20 +4,20 @@ public class falldown4 : MonoBehaviour
 {
     [SerializeField]
     private float speed;
-    float clone;
+    float variant;
     void Awake()
     {
-        clone = Random.Range(1f, 5f);
-         if(clone>=1){
+        variant = Random.Range(1f, 5f);
+         if(variant>=1){
         gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car2-1");
         }
-         if(clone>=2){
+         if(variant>=2){
         gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car3-1");
         }
-         if(clone>=3){
+         if(variant>=3){
         gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car6-1");
         }
-         if(clone>=4){
+         if(variant>=4){
         gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("car1-1");
         }
     

@@ -3,13 +3,13 @@ using UnityEngine;
 public class falldown5 : MonoBehaviour
 {
     public static float speed = 0;
-    public static bool losen;
+    public static bool empty;
     public static bool fosen;
 
     void Awake()
     {
       
-      falldown5.losen =false;
+      falldown5.empty =false;
       falldown5.fosen=false;
     }
 
@@ -24,18 +24,18 @@ public class falldown5 : MonoBehaviour
             transform.localScale -= new Vector3( 0f, speed * Time.deltaTime, 0f);
         
         if (transform.localScale.y<0f){
-            falldown5.losen =true;
+            falldown5.empty =true;
         }
         if (GameOverController.lose == true){
             Destroy(gameObject);
         }
 
-        if (flues.losef == true){
+        if (flues.refuel == true){
         transform.localScale = new Vector3( 2.2f, 1.1f, 1f);
         }
         
         transform.position = new Vector3( -2.2f, -3.2f, -2f);
-        if (flues.losef == false){
+        if (flues.refuel == false){
             transform.localScale -= new Vector3( 0f, speed * Time.deltaTime, 0f);
         }
 
